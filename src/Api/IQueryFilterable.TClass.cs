@@ -1,0 +1,43 @@
+using System.Linq.Expressions;
+
+namespace GaltaZa.ExpressionBuilder.Api;
+
+/// <summary>
+/// A query of <typeparamref name="TClass"/> whose items are filtered by the statements added to it.
+/// </summary>
+public interface IQueryFilterable<TClass> : IQueryable<TClass>, IQueryFilterable
+{
+    /// <summary>
+    /// Adds a statement on the property of the expression.
+    /// </summary>
+    /// <param name="propertyExpression">The expression to represent which property in the class the query will run against.</param>
+    /// <param name="operation">The operation of the statement.</param>
+    /// <param name="values">The array of values to compare.</param>
+    /// <param name="options">The filter statement options.</param>
+    /// <returns>the query filterable connection to allow fluent statements to be built.</returns>
+    IQueryFilterableConnection<TClass> Add<TPropertyType>(Expression<Func<TClass, TPropertyType>> propertyExpression, IOperation operation, TPropertyType[] values, IFilterStatementOptions options = null);
+
+    /// <summary>
+    /// Adds a statement on the property of the name, dots allowed.
+    /// </summary>
+    /// <param name="propertyExpression">The name of the property the query will run against.</param>
+    /// <param name="operation">The operation of the statement.</param>
+    /// <param name="values">The array of values to compare.</param>
+    /// <param name="options">The filter statement options.</param>
+    /// <returns>the query filterable connection to allow fluent statements to be built.</returns>
+    new IQueryFilterableConnection<TClass> Add<TPropertyType>(string propertyExpression, IOperation operation, TPropertyType[] values, IFilterStatementOptions options = null);
+}
+
+/// <summary>
+/// Joins the statement just added to the next statement of an <see cref="IQueryFilterable{TClass}"/>.
+/// </summary>
+public interface IQueryFilterableConnection<TClass>
+{
+    /// <summary>Joins the next statement with And.</summary>
+    /// <returns>the query filterable to allow fluent statements to be built.</returns>
+    IQueryFilterable<TClass> And();
+
+    /// <summary>Joins the next statement with Or.</summary>
+    /// <returns>the query filterable to allow fluent statements to be built.</returns>
+    IQueryFilterable<TClass> Or();
+}
