@@ -17,6 +17,8 @@ IFilter untyped = new Filter<Book>();
 untyped.Between((Book b) => b.Price, 5m, 10m, Connector.And).Between("Year", 1960, 1966);
 Print(untyped);
 
+QueryExample.Run(books);
+
 void Print(IFilter filter)
 {
     var expression = filter.ToExpression<Book>();
