@@ -17,10 +17,10 @@ namespace GaltaZa.ExpressionBuilder.Operations
             // This overload takes options and a connector, yet calls the Add that takes no
             // connector and joins afterwards. The result matches the other connector overloads
             // only if Add joins in the same way.
-            var a = filter.Add(propertyExpression, new Between(), value, options);
+            var conn = filter.Add(propertyExpression, new Between(), value, options);
             // Any connector value other than And, including a value not defined in the enum, falls
             // through to Or.
-            return connector == Connector.And ? a.And() : a.Or();
+            return connector == Connector.And ? conn.And() : conn.Or();
         }
 
         /// <summary>
@@ -92,8 +92,8 @@ namespace GaltaZa.ExpressionBuilder.Operations
         public static IFilter<TClass> Between<TClass, TPropertyType>(this IFilter<TClass> filter, string propertyExpression, TPropertyType[] value, IFilterStatementOptions options, Connector connector)
             where TClass : class
         {
-            var a = filter.Add(propertyExpression, new Between(), value, options);
-            return connector == Connector.And ? a.And() : a.Or();
+            var conn = filter.Add(propertyExpression, new Between(), value, options);
+            return connector == Connector.And ? conn.And() : conn.Or();
         }
 
         /// <summary>

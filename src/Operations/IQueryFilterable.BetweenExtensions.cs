@@ -16,8 +16,8 @@ namespace GaltaZa.ExpressionBuilder.Operations
         {
             // The join is applied after Add returns, and it must be one of the connection's two
             // methods: any connector other than And becomes Or.
-            var a = filter.Add(propertyExpression, new Between(), value, options);
-            return connector == Connector.And ? a.And() : a.Or();
+            var conn = filter.Add(propertyExpression, new Between(), value, options);
+            return connector == Connector.And ? conn.And() : conn.Or();
         }
 
         /// <summary>
@@ -87,8 +87,8 @@ namespace GaltaZa.ExpressionBuilder.Operations
         {
             // Same pattern as the expression form: Add first, then the connector picks And() or
             // Or(), and anything but And gives Or.
-            var a = filter.Add(propertyExpression, new Between(), value, options);
-            return connector == Connector.And ? a.And() : a.Or();
+            var conn = filter.Add(propertyExpression, new Between(), value, options);
+            return connector == Connector.And ? conn.And() : conn.Or();
         }
 
         public static IQueryFilterable Between<TPropertyType>(this IQueryFilterable filter, string propertyExpression, TPropertyType value, TPropertyType value2, IFilterStatementOptions options, Connector connector)

@@ -17,8 +17,8 @@ namespace GaltaZa.ExpressionBuilder.Operations
         {
             // Add is called without a connector, and the join comes afterwards. Any connector
             // value other than And ends in Or().
-            var a = filter.Add(propertyExpression, new Between(), value, options);
-            return connector == Connector.And ? a.And() : a.Or();
+            var conn = filter.Add(propertyExpression, new Between(), value, options);
+            return connector == Connector.And ? conn.And() : conn.Or();
         }
 
         /// <summary>
@@ -89,8 +89,8 @@ namespace GaltaZa.ExpressionBuilder.Operations
         {
             // Here too, Add runs first and the connector is applied afterwards, with every value
             // other than And treated as Or.
-            var a = filter.Add(propertyExpression, new Between(), value, options);
-            return connector == Connector.And ? a.And() : a.Or();
+            var conn = filter.Add(propertyExpression, new Between(), value, options);
+            return connector == Connector.And ? conn.And() : conn.Or();
         }
 
         /// <summary>
